@@ -1,0 +1,6 @@
+/// <summary>
+/// The race's HUD: its pause button sends Pause.
+/// </summary>
+public class GameView : ViewMono
+{
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LineCarControl : MonoBehaviour
+{
+	public bool wheelControl;
+}
