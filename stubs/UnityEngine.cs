@@ -149,7 +149,6 @@ namespace UnityEngine
 
         public static float timeScale
         {
-            get { return scale; }
             set
             {
                 if (value != scale)
@@ -240,7 +239,6 @@ namespace UnityEngine.UI
 
         public string text
         {
-            get { return shown; }
             set
             {
                 if (value == shown)
@@ -265,7 +263,6 @@ namespace UnityEngine.UI
 
         public int value
         {
-            get { return current; }
             set
             {
                 if (value == current)

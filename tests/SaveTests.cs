@@ -128,7 +128,7 @@ public class SaveTests : GameTest
     /// </summary>
     static string RunExample(string folder, string input)
     {
-        var start = new ProcessStartInfo("dotnet", Path.GetFullPath("Example.dll"))
+        var start = new ProcessStartInfo("dotnet", Path.Combine(System.AppContext.BaseDirectory, "Example.dll"))
         {
             WorkingDirectory = folder,
             RedirectStandardInput = true,
