@@ -54,10 +54,11 @@ public static class Program
             return;
         }
         ViewEvent ve = (ViewEvent)Enum.Parse(typeof(ViewEvent), w[1]);
+        // A pick goes to the dropdown of the view named, which only the pause menu has.
         if (ve == ViewEvent.CameraChange)
-            PauseViewPresenter.Instance.ViewComponent.dropCamera.value = int.Parse(w[2]);
+            ((PauseView)view).dropCamera.value = int.Parse(w[2]);
         else if (ve == ViewEvent.ControlChange)
-            PauseViewPresenter.Instance.ViewComponent.dropControl.value = int.Parse(w[2]);
+            ((PauseView)view).dropControl.value = int.Parse(w[2]);
         else if (w.Length > 2)
             view.Tap(ve, bool.Parse(w[2]));
         else
