@@ -9,20 +9,20 @@ using UnityEngine;
 public class GameData  {
 	
 	///颜色
-	static Color car0Clor0=new Color(1f,0.76f,0f);
+	static Color car0Color=new Color(1f,0.76f,0f);
 	/// <summary>
 	/// One colour per index 0 to 10; entries 5, 9 and 10 have identical values.
 	/// </summary>
-	static Color car0Clor1=new Color(1f,0.851f,0f);
-	static Color car0Clor2=new Color(1f,1f,1f);
-	static Color car0Clor3=new Color(0.933f,0.9333f,0.9333f);
-	static Color car0Clor4=new Color(1f, 0.435f, 0f);
-	static Color car0Clor5=new Color(0.153f, 0.3843f, 0.9411f);
-	static Color car0Clor6=new Color(0.7568f, 0.655f, 0.0823f);
-	static Color car0Clor7=new Color(0f, 0.772f, 0.262f);
-	static Color car0Clor8=new Color(0.517f, 0f, 0.631f);
-	static Color car0Clor9=new Color(0.153f, 0.3843f, 0.9411f);
-	static Color car0Clor10=new Color(0.153f, 0.3843f, 0.9411f);
+	static Color car1Color=new Color(1f,0.851f,0f);
+	static Color car2Color=new Color(1f,1f,1f);
+	static Color car3Color=new Color(0.933f,0.9333f,0.9333f);
+	static Color car4Color=new Color(1f, 0.435f, 0f);
+	static Color car5Color=new Color(0.153f, 0.3843f, 0.9411f);
+	static Color car6Color=new Color(0.7568f, 0.655f, 0.0823f);
+	static Color car7Color=new Color(0f, 0.772f, 0.262f);
+	static Color car8Color=new Color(0.517f, 0f, 0.631f);
+	static Color car9Color=new Color(0.153f, 0.3843f, 0.9411f);
+	static Color car10Color=new Color(0.153f, 0.3843f, 0.9411f);
 
 ///车参数	
 	static float[] car0MaxSpeed={135,140,145,150};
@@ -98,7 +98,7 @@ public class GameData  {
 	public static float[][] carFuel={car0Fuel,car1Fuel,car2Fuel,car3Fuel,car4Fuel,car5Fuel,car6Fuel,car7Fuel,car8Fuel,car9Fuel,car10Fuel};
 	public static float[][] carAcc={car0Acc,car1Acc,car2Acc,car3Acc,car4Acc,car5Acc,car6Acc,car7Acc,car8Acc,car9Acc,car10Acc};
 	
-	public static Color[] carColors={car0Clor0,car0Clor1,car0Clor2,car0Clor3,car0Clor4,car0Clor5,car0Clor6,car0Clor7,car0Clor8,car0Clor9,car0Clor10};
+	public static Color[] carColors={car0Color,car1Color,car2Color,car3Color,car4Color,car5Color,car6Color,car7Color,car8Color,car9Color,car10Color};
 	
 	/// <summary>
 	/// Car price by index, e.g. price[3] is 15000.

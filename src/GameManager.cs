@@ -27,9 +27,9 @@ public static class GameManager
 		CallAndroid ("ShowAchievementsRequested", level);
 	}
 
-	public static void GetFreeCoint ()
+	public static void GetFreeCoins ()
 	{
-		CallAndroid ("GetFreeCoint");
+		CallAndroid ("GetFreeCoins");
 	}
 
 	public static void RateGame ()

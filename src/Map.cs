@@ -4,7 +4,7 @@ using PreviewLabs;
 public class Map {
 	public const string STR_MAPLOCKED = "STR_MAPLOCKED";
 	public const string STR_MAPTYPESCORE = "STR_MAPTYPESCORE";
-	public const string STR_SOCRE = "STR_SOCRE";
+	public const string STR_SCORE = "STR_SOCRE";
 
 	public enum GameType
 	{
@@ -48,7 +48,7 @@ public class Map {
 	{
 		this.id=id;
 		locked = PreviewLabs.PlayerPrefs.GetBool (STR_MAPLOCKED + id, true);
-		score = PreviewLabs.PlayerPrefs.GetInt (STR_SOCRE + id, 0);
+		score = PreviewLabs.PlayerPrefs.GetInt (STR_SCORE + id, 0);
 		sceneId = GameData.sceneID [id];
 		weather = GameData.weather [id];
 		// Table values are cast straight to the enums with no range check.
@@ -83,7 +83,7 @@ public class Map {
 		}
 		set {
 			score = value;
-			PreviewLabs.PlayerPrefs.SetInt (STR_SOCRE + Id, value);
+			PreviewLabs.PlayerPrefs.SetInt (STR_SCORE + Id, value);
 		}
 	}
 

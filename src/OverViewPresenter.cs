@@ -25,7 +25,7 @@ public class OverViewPresenter : ViewPresenterMono<OverViewPresenter, OverView>
                 break;
             case ViewEvent.FreeCoins:
                 GameMgr.Instance.isGetCoins = true;
-                GameManager.GetFreeCoint();
+                GameManager.GetFreeCoins();
                 break;
             case ViewEvent.Rank:
                 GameManager.ShowLeaderboardsRequested(PlayerManager.Instance.Level, 1);

@@ -11,7 +11,7 @@ public class Player {
 	public const string STR_STAR="STR_STAR";
 	
 	public const string STR_COINS="STR_COINS";
-	public const string STR_SGIN="STR_SGIN";
+	public const string STR_SIGN="STR_SGIN";
 	public const string STR_TICKETS="STR_TICKETS";
 	
 	public const string STR_YEAR="STR_YEAR";
@@ -19,7 +19,7 @@ public class Player {
 	public const string STR_DAY="STR_DAY";
 	public const string STR_HOU="STR_HOU";
 	public const string STR_MIN="STR_MIN";
-	public const string STR_SCE="STR_SCE";
+	public const string STR_SEC="STR_SCE";
 	
 	public const string STR_TYPESCORE ="STR_TYPESCORE";
 
@@ -52,7 +52,7 @@ public class Player {
 	public Player()
 	{
 		coins=PlayerPrefs.GetInt(STR_COINS,1000);
-		signDay=PlayerPrefs.GetInt(STR_SGIN,0);
+		signDay=PlayerPrefs.GetInt(STR_SIGN,0);
 		tickets=PlayerPrefs.GetInt(STR_TICKETS,0);
 		
 		year=PlayerPrefs.GetInt(STR_YEAR,2017);
@@ -61,7 +61,7 @@ public class Player {
 		
 		hour=PlayerPrefs.GetInt(STR_HOU,15);
 		minute=PlayerPrefs.GetInt(STR_MIN,17);
-		second=PlayerPrefs.GetInt(STR_SCE,0);
+		second=PlayerPrefs.GetInt(STR_SEC,0);
 		
 		score=PlayerPrefs.GetInt(STR_TYPESCORE,0);
 	}
@@ -71,7 +71,7 @@ public class Player {
 		 set 
         {
             signDay = value;
-            PlayerPrefs.SetInt(STR_SGIN, value);
+            PlayerPrefs.SetInt(STR_SIGN, value);
 		 }
 		
 		get{return signDay; }
@@ -154,7 +154,7 @@ public class Player {
 		set
         {
 			second=value;
-			PlayerPrefs.SetInt(STR_SCE,second);
+			PlayerPrefs.SetInt(STR_SEC,second);
 			
 		}
 	}

@@ -15,7 +15,7 @@ public class Set
 	public const string STR_CAMERA = "STR_CAMERA";
     public const string STR_RATENUM="STR_RATENUM";
 
-    public bool isFrist;
+    public bool isFirst;
     bool mute;
     bool useMirrors;
     int controlType;

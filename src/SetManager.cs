@@ -12,7 +12,7 @@ public class SetManager
 		Instance = this;
 		set = new Set ();
 		// A fresh Set is always marked as first run here.
-		set.isFrist = true;
+		set.isFirst = true;
 		audioList = new List<AudioSource> ();
 		mirrorList = new List<GameObject>();
 	}
@@ -34,7 +34,7 @@ public class SetManager
 			set.Mute = value;
 			// Applies mute to every live AudioSource; destroyed entries are skipped rather than
 			// removed.
-			SetMetu (value);
+			SetMute (value);
 		}
 	}
 	
@@ -65,7 +65,7 @@ public class SetManager
 		}
 	}
 
-	void SetMetu (bool b)
+	void SetMute (bool b)
 	{
 		for (int i=0; i<audioList.Count; i++) {
 			if (audioList [i]) {

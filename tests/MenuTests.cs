@@ -82,7 +82,7 @@ public class MenuTests : GameTest
         OverView view = over.ViewComponent;
         Assert.Equal("Scene loaded: Play21\n", Printed(() => view.Tap(ViewEvent.Next)));
         Assert.Equal("Scene loaded: Play21\n", Printed(() => view.Tap(ViewEvent.Restart)));
-        Assert.Equal("Android call: GetFreeCoint()\n", Printed(() => view.Tap(ViewEvent.FreeCoins)));
+        Assert.Equal("Android call: GetFreeCoins()\n", Printed(() => view.Tap(ViewEvent.FreeCoins)));
         Assert.True(GameMgr.Instance.isGetCoins);
         Assert.Equal("Android call: ShowAchievementsRequested(0)\n", Printed(() => view.Tap(ViewEvent.Achievement)));
         Assert.Equal("Android call: RateGame()\n", Printed(() => view.Tap(ViewEvent.Rate)));
