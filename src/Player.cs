@@ -210,8 +210,8 @@ public class Player {
 	/// </summary>
 	public void SetBestTime(float t,int level)
 	{
-		float  star=PlayerPrefs.GetFloat(STR_BESTTIME+level,float.MaxValue);
-		if(t<star)
+		float  bestTime=PlayerPrefs.GetFloat(STR_BESTTIME+level,float.MaxValue);
+		if(t<bestTime)
 		{
 			PlayerPrefs.SetFloat(STR_BESTTIME+level,t);
 		}

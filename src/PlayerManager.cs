@@ -18,7 +18,7 @@ public class PlayerManager
 	/// Spends only when the balance covers num, so coins never go negative; returns false and
 	/// leaves the balance unchanged otherwise.
 	/// </summary>
-	public bool GetCoins (int num)
+	public bool SpendCoins (int num)
 	{
 		if (num <= player.Coins) {
 			player.Coins -= num;
@@ -32,7 +32,7 @@ public class PlayerManager
 		player.Tickets += num;
 		
 	}
-	public bool GetTickets (int num)
+	public bool SpendTickets (int num)
 	{
 		if (num <= player.Tickets) {
 			player.Tickets -= num;

@@ -72,9 +72,9 @@ public class SaveTests : GameTest
         var manager = new PlayerManager();
         Assert.Equal(1000, manager.player.Coins);
         manager.AddCoins(500);
-        Assert.True(manager.GetCoins(1200));
+        Assert.True(manager.SpendCoins(1200));
         manager.AddTickets(3);
-        Assert.True(manager.GetTickets(1));
+        Assert.True(manager.SpendTickets(1));
         Player player = manager.player;
         player.SignDay = 4;
         player.Year = 2026;
@@ -96,11 +96,11 @@ public class SaveTests : GameTest
     {
         var manager = new PlayerManager();
         manager.AddTickets(2);
-        Assert.False(manager.GetCoins(1001));
-        Assert.False(manager.GetTickets(3));
+        Assert.False(manager.SpendCoins(1001));
+        Assert.False(manager.SpendTickets(3));
         Assert.Equal(1000, new Player().Coins);
         Assert.Equal(2, new Player().Tickets);
-        Assert.True(manager.GetCoins(1000));
+        Assert.True(manager.SpendCoins(1000));
         Assert.Equal(0, manager.player.Coins);
     }
 
