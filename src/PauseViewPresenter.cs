@@ -9,8 +9,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
             case ViewEvent.LoadScene:
                 // The unboxing casts require o to be a bool here and an int for CameraChange and
                 // ControlChange. Any other type throws InvalidCastException.
-                bool b = (bool) o;
-                LoadScene(b);
+                LoadScene((bool) o);
                 break;
             case ViewEvent.Resume:
                 ResumeGame();
@@ -31,8 +30,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
                 SetDefCamera(ci);
                 break;
             case ViewEvent.ControlChange:
-                int ti = (int)o;
-                SetManager.Instance.ControlType = ti;
+                SetManager.Instance.ControlType = (int)o;
             SetDefController();
                 break;
             case ViewEvent.Game1:

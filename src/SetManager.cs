@@ -82,7 +82,7 @@ public class SetManager
 	{
 		for (int i=0; i<mirrorList.Count; i++) {
 			if (mirrorList [i]) {
-				mirrorList [i].gameObject.SetActive (b);
+				mirrorList [i].SetActive (b);
 			}
 		}
 	}
